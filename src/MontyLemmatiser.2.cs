@@ -1,0 +1,30 @@
+using System;
+
+namespace montylingua;
+
+public partial class MontyLemmatiser : java.lang.Object
+{
+    public partial class _PyInner : org.python.core.PyFunctionTable, org.python.core.PyRunnable
+    {
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.LineNumberTableAttribute((ushort)10)]
+        public _PyInner()
+        {
+        }
+
+        [IKVM.Attributes.LineNumberTableAttribute(new byte[] {
+            179, 226, 111})]
+        [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public virtual org.python.core.PyCode getMain()
+        {
+            // Constants are prepared lazily: initConstants runs only on a call that finds hjw
+            // null, and later calls return hjw without running it again.
+            if ((object)(hjw) == null)
+            {
+                initConstants();
+            }
+
+            return hjw;
+        }
+    }
+}
