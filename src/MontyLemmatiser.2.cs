@@ -26,5 +26,14 @@ public partial class MontyLemmatiser : java.lang.Object
 
             return hjw;
         }
+
+        private static org.python.core.PyCode hjw;
+
+        // Compiles the module body, src/MontyLemmatiser.py, which the assembly embeds.
+        private static void initConstants()
+        {
+            using var reader = new global::System.IO.StreamReader(typeof(_PyInner).Assembly.GetManifestResourceStream("MontyLemmatiser.py"));
+            hjw = new org.python.core.PyCode(reader.ReadToEnd());
+        }
     }
 }

@@ -1,0 +1,1 @@
+montylingua.MontyLemmatiser.main(args);
