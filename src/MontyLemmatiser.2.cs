@@ -17,23 +17,23 @@ public partial class MontyLemmatiser : java.lang.Object
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual org.python.core.PyCode getMain()
         {
-            // Constants are prepared lazily: initConstants runs only on a call that finds hjw
-            // null, and later calls return hjw without running it again.
-            if ((object)(hjw) == null)
+            // Constants are prepared lazily: initConstants runs only on a call that finds mainCode
+            // null, and later calls return mainCode without running it again.
+            if ((object)(mainCode) == null)
             {
                 initConstants();
             }
 
-            return hjw;
+            return mainCode;
         }
 
-        private static org.python.core.PyCode hjw;
+        private static org.python.core.PyCode mainCode;
 
         // Compiles the module body, src/MontyLemmatiser.py, which the assembly embeds.
         private static void initConstants()
         {
             using var reader = new global::System.IO.StreamReader(typeof(_PyInner).Assembly.GetManifestResourceStream("MontyLemmatiser.py"));
-            hjw = new org.python.core.PyCode(reader.ReadToEnd());
+            mainCode = new org.python.core.PyCode(reader.ReadToEnd());
         }
     }
 }
