@@ -7,7 +7,7 @@ public partial class MontyLemmatiser : java.lang.Object
     public partial class _PyInner : org.python.core.PyFunctionTable, org.python.core.PyRunnable
     {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [IKVM.Attributes.LineNumberTableAttribute((ushort)10)]
+        [IKVM.Attributes.LineNumberTableAttribute(10)]
         public _PyInner()
         {
         }
@@ -19,7 +19,7 @@ public partial class MontyLemmatiser : java.lang.Object
         {
             // Constants are prepared lazily: initConstants runs only on a call that finds mainCode
             // null, and later calls return mainCode without running it again.
-            if ((object)(mainCode) == null)
+            if (mainCode == null)
             {
                 initConstants();
             }

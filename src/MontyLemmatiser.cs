@@ -54,19 +54,13 @@ namespace montylingua
             var strArray2 = new string[strArray.Length + 1];
             strArray2[0] = "MontyLemmatiser";
             Array.Copy(strArray, 0, strArray2, 1, strArray.Length);
-            Class @class;
             // The first call resolves the inner class by name and caches it, and later calls reuse
             // it.
-            if ((object)pyInnerClass == null)
+            if (pyInnerClass == null)
             {
-                @class = findClass("montylingua.MontyLemmatiser$_PyInner");
-                pyInnerClass = @class;
+                pyInnerClass = findClass("montylingua.MontyLemmatiser$_PyInner");
             }
-            else
-            {
-                @class = pyInnerClass;
-            }
-            Py.runMain(@class, strArray2, packages, properties, "montylingua", new string[30]
+            Py.runMain(pyInnerClass, strArray2, packages, properties, "montylingua", new string[30]
             {
                 "string",
                 "random",
