@@ -51,16 +51,16 @@ namespace montylingua
         {
             // Builds argv with the module name first and the caller's arguments after it; with no
             // arguments it holds just the name.
-            var strArray2 = new string[strArray.Length + 1];
-            strArray2[0] = "MontyLemmatiser";
-            Array.Copy(strArray, 0, strArray2, 1, strArray.Length);
+            var argv = new string[strArray.Length + 1];
+            argv[0] = "MontyLemmatiser";
+            Array.Copy(strArray, 0, argv, 1, strArray.Length);
             // The first call resolves the inner class by name and caches it, and later calls reuse
             // it.
             if (pyInnerClass == null)
             {
                 pyInnerClass = findClass("montylingua.MontyLemmatiser$_PyInner");
             }
-            Py.runMain(pyInnerClass, strArray2, packages, properties, "montylingua", new string[30]
+            Py.runMain(pyInnerClass, argv, packages, properties, "montylingua", new string[30]
             {
                 "string",
                 "random",
